@@ -1,6 +1,7 @@
 using System;
 using System.Globalization;
 using System.IO;
+using System.Threading;
 
 namespace OSUA
 {
@@ -15,9 +16,9 @@ namespace OSUA
 
 		/// <summary>
 		/// Built once on first use and cached, so every trace from this listener appends to one
-		/// file stamped with that first time.
+		/// file stamped with that first time; threads racing on first use all get the one path set first.
 		/// </summary>
-		private string EWSTraceFile { get { return _ewsTraceFile ?? (_ewsTraceFile = Path.Combine(Path.GetTempPath(), DateTime.Now.ToString("ddMMyyyyHHmmss", CultureInfo.InvariantCulture) + "_" + _name + "_ews.txt")); } }
+		private string EWSTraceFile { get { return _ewsTraceFile ?? Interlocked.CompareExchange(ref _ewsTraceFile, Path.Combine(Path.GetTempPath(), DateTime.Now.ToString("ddMMyyyyHHmmss", CultureInfo.InvariantCulture) + "_" + _name + "_ews.txt"), null) ?? _ewsTraceFile; } }
 
 		/// <summary>Trace the given message to the temporary (timestamped) disk file uniquely named for this listener.</summary>
 		/// <param name="traceType">The message type; e.g. may be "EwsResponse" when trace holds the response body.</param>
